@@ -36,7 +36,7 @@ namespace UnityEngine {
 			copy.transform.position = position;
 			copy.transform.localScale = prefab.transform.localScale;
 			foreach (var script in prefab.components.OfType<MonoBehaviour> ()) {
-				copy.Attach ((MonoBehaviour) script.Copy ());
+				copy.Attach (script.Copy ());
 			}
 			return copy;
 		}
